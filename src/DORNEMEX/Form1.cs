@@ -171,6 +171,8 @@ namespace DORNEMEX
         private System.Windows.Forms.Label label5;
         private bool inTutorial;
         private bool nonNumberEntered;
+        private int frameSecondStart = System.Environment.TickCount;
+        private static readonly string settingsFile = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "DORNEMEX", "settings.txt");
         
 
         #region Метод InitializeComponent
@@ -2766,6 +2768,7 @@ namespace DORNEMEX
             OpenGL.copyModesToELN(bad, 0);
             OpenGL.setElasticNetworkModeState(2);
             OpenGL.useAllModes(true);
+            OpenGL.calculateForceScaler();
             // The flag is cleared before the deformation is recomputed over the original maximum
             // number of modes.
             deselectingALL = false;
@@ -3487,6 +3490,604 @@ namespace DORNEMEX
             tutorialWindow.Enabled = true;
 
 
+        }
+        #endregion
+
+        #region Метод Form1
+        /// <summary>
+        /// Метод Form1.
+        /// </summary>
+        /// <param>отсутствует</param>
+        /// <returns>void</returns>
+        public unsafe Form1()
+        {
+            InitializeComponent();
+
+            aboutBox = new About();
+            opfdlg = new System.Windows.Forms.OpenFileDialog();
+            myAdvOptions = new AdvancedOptions();
+            dataOP = new DataOps();
+            loadHaptiMol = new HaptiMolLoadBox();
+            myHelpForm = new HelpClass();
+            myResults = (DemoModeResults*)Module1.@new((ulong)sizeof(DemoModeResults));
+            *myResults = new DemoModeResults();
+            modeArray = new System.Windows.Forms.CheckBox[] {
+                selectMode1, selectMode2, selectMode3, selectMode4, selectMode5,
+                selectMode6, selectMode7, selectMode8, selectMode9, selectMode10,
+                selectMode11, selectMode12, selectMode13, selectMode14, selectMode15,
+                selectMode16, selectMode17, selectMode18, selectMode19, selectMode20 };
+
+            // One .hdv file and at most one .ppy file are chosen together.
+            MultiOpenFileDialog = new System.Windows.Forms.OpenFileDialog();
+            MultiOpenFileDialog.Multiselect = true;
+            MultiOpenFileDialog.Title = "Open a structure (.hdv) and its modes (.ppy)";
+            MultiOpenFileDialog.Filter = "Structure and modes (*.hdv;*.ppy)|*.hdv;*.ppy|All files (*.*)|*.*";
+
+            // The tabs act on a loaded structure, so they wait for one.
+            viewingTab.Enabled = false;
+            elasticNetworkTab.Enabled = false;
+            ELN_InfoTab.Enabled = false;
+            // The designer checks Navigation Mode before it wires the handler that sets this.
+            keyHoldForMouse = ELNnavigationMode.Checked;
+
+            OpenGL = new OpenGLForm.COpenGL(this, menuStrip1.Bottom, Size.Width - 20, Size.Height - 220, scaleProgressBar);
+            if (OpenGL.getStereoSupport())
+                myAdvOptions.enableStereoOptions();
+            OpenGLLoad = true;
+
+            showOnLoadCheckBox.Checked = System.IO.File.Exists(settingsFile)
+                && System.IO.File.ReadAllText(settingsFile).Trim() == bool.TrueString;
+            tutorialWindow.Visible = !showOnLoadCheckBox.Checked;
+        }
+        #endregion
+
+        #region Метод lex
+        /// <summary>
+        /// Метод lex.
+        /// </summary>
+        /// <param>отсутствует</param>
+        /// <returns>void</returns>
+        private void lex()
+        {
+            // The designer's components, the frame timer among them, go with the form.
+            if (components != null)
+            {
+                components.Dispose();
+            }
+        }
+        #endregion
+
+        #region Метод closeWelcome
+        /// <summary>
+        /// Метод closeWelcome.
+        /// </summary>
+        /// <param>отсутствует</param>
+        /// <returns>void</returns>
+        private void closeWelcome()
+        {
+            // The tick box's choice is kept for the next start.
+            tutorialWindow.Visible = false;
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(settingsFile));
+            System.IO.File.WriteAllText(settingsFile, showOnLoadCheckBox.Checked.ToString());
+        }
+        #endregion
+
+        #region Метод viewTutorial_Click
+        /// <summary>
+        /// Метод viewTutorial_Click.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.EventArgs</param>
+        /// <returns>void</returns>
+        private void viewTutorial_Click(object sender, System.EventArgs e)
+        {
+            closeWelcome();
+            showTutorial();
+        }
+        #endregion
+
+        #region Метод skipTutorial_Click
+        /// <summary>
+        /// Метод skipTutorial_Click.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.EventArgs</param>
+        /// <returns>void</returns>
+        private void skipTutorial_Click(object sender, System.EventArgs e)
+        {
+            closeWelcome();
+            openFile();
+        }
+        #endregion
+
+        #region Метод Form1_FormClosing
+        /// <summary>
+        /// Метод Form1_FormClosing.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.Windows.Forms.FormClosingEventArgs</param>
+        /// <returns>void</returns>
+        private void Form1_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+            OpenGL.stopThreads();
+        }
+        #endregion
+
+        #region Метод Form1_FormClosed
+        /// <summary>
+        /// Метод Form1_FormClosed.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.Windows.Forms.FormClosedEventArgs</param>
+        /// <returns>void</returns>
+        private void Form1_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        {
+            // The help window and any other open window close with the program.
+            System.Windows.Forms.Application.Exit();
+        }
+        #endregion
+
+        #region Метод saveSessionToolStripMenuItem_Click
+        /// <summary>
+        /// Метод saveSessionToolStripMenuItem_Click.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.EventArgs</param>
+        /// <returns>void</returns>
+        private void saveSessionToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+
+        }
+        #endregion
+
+        #region Метод openFile
+        /// <summary>
+        /// Метод openFile.
+        /// </summary>
+        /// <param>отсутствует</param>
+        /// <returns>void</returns>
+        private void openFile()
+        {
+            if (MultiOpenFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                openFile(MultiOpenFileDialog.FileNames);
+            }
+        }
+
+        /// <summary>
+        /// Метод openFile.
+        /// </summary>
+        /// <param name="files">параметр типа System.String[]</param>
+        /// <returns>void</returns>
+        private void openFile(string[] files)
+        {
+            if (firstEntry)
+            {
+                performDelete();
+            }
+            theInternalFiles = files;
+            // A set without a .hdv file is refused there, with its own message.
+            if (!OpenGL.recieveELNFileNames(theInternalFiles))
+            {
+                return;
+            }
+
+            loadHaptiMol.Show();
+            loadHaptiMol.Refresh();
+            ELNcalcProgBar.Visible = true;
+            OpenGL.setupElasticNetwork(ELNcalcProgBar);
+            loadedELNEMO = OpenGL.getModesRead();
+            // No more modes are kept than the mode slider's designed maximum of 200.
+            OpenGL.finalizeEigenValues(200);
+            if (loadedELNEMO)
+            {
+                OpenGL.setupSelectedELNemoModes();
+            }
+            OpenGL.setELNRenderingDataUp();
+            ELNcalcProgBar.Visible = false;
+            loadHaptiMol.Hide();
+
+            totalModes = OpenGL.getModeCount();
+            originalMaxModes = totalModes;
+            viewingTab.Enabled = true;
+            elasticNetworkTab.Enabled = true;
+            ELN_InfoTab.Enabled = true;
+            for (int modal = 0; modal < modeArray.Length; modal++)
+            {
+                modeArray[modal].Enabled = modal < totalModes;
+            }
+            modes1_10.Enabled = true;
+            modes11_20.Enabled = true;
+            uncheckAllModes.Enabled = true;
+            modeSlider.Enabled = true;
+            modeSlider.Maximum = System.Math.Max(totalModes, 1);
+            hideSpheres.Enabled = true;
+            showSelectedAtoms.Enabled = true;
+            showForces.Enabled = true;
+            // The view starts with what the display boxes show.
+            OpenGL.setRenderingSpheresElN(hideSpheres.Checked);
+            OpenGL.showSelectedAtoms(showSelectedAtoms.Checked);
+            OpenGL.setRenderForces(showForces.Checked);
+            OpenGL.renderSprings(showElasticCheckBox.Checked);
+
+            renderingELN = true;
+            requiresISAS_InitStep = true;
+            firstEntry = true;
+            calculatePercentageDeformation(originalMaxModes);
+        }
+        #endregion
+
+        #region Метод performDelete
+        /// <summary>
+        /// Метод performDelete.
+        /// </summary>
+        /// <param>отсутствует</param>
+        /// <returns>void</returns>
+        private void performDelete()
+        {
+            // The simulation thread is stopped before the model it reads is freed.
+            renderingELN = false;
+            OpenGL.deleteElasticNetwork();
+            requiresISAS_InitStep = false;
+            atomHasBeenSelected = false;
+            demoModeUpdateRequired = false;
+            loadedELNEMO = false;
+            totalModes = 0;
+            originalMaxModes = 0;
+            // The kept forces went with the model; Save Forces starts again from off.
+            saveForces.Checked = false;
+            deselectingALL = true;
+            for (int modal = 0; modal < modeArray.Length; modal++)
+            {
+                modeArray[modal].Checked = false;
+                modeArray[modal].Enabled = false;
+            }
+            deselectingALL = false;
+            residueListBox.Clear();
+            resultsString.Clear();
+            appliedForcesTextBox.Clear();
+            realTimeForceBox.Clear();
+            realTimeForceBox2.Clear();
+        }
+        #endregion
+
+        #region Метод saveAsToolStripMenuItem_Click
+        /// <summary>
+        /// Метод saveAsToolStripMenuItem_Click.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.EventArgs</param>
+        /// <returns>void</returns>
+        private void saveAsToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            if (!OpenGL.proteinStatus())
+            {
+                return;
+            }
+            using (System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog())
+            {
+                dialog.Filter = "Structure (*.hdv)|*.hdv|PDB file (*.pdb)|*.pdb";
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    saveStructure(dialog.FileName);
+                }
+            }
+        }
+        #endregion
+
+        #region Метод saveStructure
+        /// <summary>
+        /// Метод saveStructure.
+        /// </summary>
+        /// <param name="file">параметр типа System.String</param>
+        /// <returns>void</returns>
+        private unsafe void saveStructure(string file)
+        {
+            NativeLayouts.aw name = new NativeLayouts.aw();
+            NativeLayouts.NativeOutputStream fout = new NativeLayouts.NativeOutputStream();
+            MarshalString(file, &name);
+            if (Module1.openOutputStream(&fout, &name.value))
+            {
+                OpenGL.printELN_DATA_(&fout);
+                Module1.closeOutputStream(&fout);
+            }
+            else
+            {
+                System.Windows.Forms.MessageBox.Show("The file " + file + " could not be written.", "Save As", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            }
+            Module1.destroyString(&name.value);
+        }
+        #endregion
+
+        #region Метод timer1_Tick
+        /// <summary>
+        /// Метод timer1_Tick.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.EventArgs</param>
+        /// <returns>void</returns>
+        private void timer1_Tick(object sender, System.EventArgs e)
+        {
+            // Nothing is drawn before a structure is loaded.
+            if (!renderingELN)
+            {
+                return;
+            }
+            OpenGL.Idle();
+            OpenGL.RenderSingleFrame();
+            // The frames of each second become the frame figure that paces the zoom glide.
+            frameTicks++;
+            if (System.Environment.TickCount - frameSecondStart >= 1000)
+            {
+                OpenGL.setLastFrameTime(frameTicks);
+                frameTicks = 0;
+                frameSecondStart = System.Environment.TickCount;
+            }
+            checkISASStatus();
+            // The information boxes follow the forces every tenth frame.
+            if (++updateELNInfoTick >= 10)
+            {
+                updateELNInfoTick = 0;
+                updateForceInformation();
+            }
+            if (demoModeUpdateRequired)
+            {
+                updateDemo();
+            }
+        }
+        #endregion
+
+        #region Метод updateForceInformation
+        /// <summary>
+        /// Метод updateForceInformation.
+        /// </summary>
+        /// <param>отсутствует</param>
+        /// <returns>void</returns>
+        private void updateForceInformation()
+        {
+            string information = OpenGL.getForceInformation();
+            if (realTimeForceBox.Text != information)
+            {
+                realTimeForceBox.Text = information;
+                realTimeForceBox2.Text = information;
+            }
+            string applied = string.Join("\n", OpenGL.getAppliedForces());
+            if (appliedForcesTextBox.Text != applied)
+            {
+                appliedForcesTextBox.Text = applied;
+            }
+        }
+        #endregion
+
+        #region Метод updateDemo
+        /// <summary>
+        /// Метод updateDemo.
+        /// </summary>
+        /// <param>отсутствует</param>
+        /// <returns>void</returns>
+        private unsafe void updateDemo()
+        {
+            // The first update shows the target and starts the clock; the run ends when the kept
+            // forces on the target residue come within 10% of the target force.
+            if (myResults->startTicks == 0)
+            {
+                myResults->startTicks = System.DateTime.Now.Ticks;
+                instructionText.AppendText(System.Environment.NewLine + "Target: " + OpenGL.getDemoTarget());
+            }
+            else if (OpenGL.demoTargetReached())
+            {
+                double seconds = (System.DateTime.Now.Ticks - myResults->startTicks) / (double)System.TimeSpan.TicksPerSecond;
+                myResults->residue[demosCompleted] = OpenGL.getDemoResidue();
+                myResults->timeTaken[demosCompleted] = seconds;
+                myResults->startTicks = 0;
+                demosCompleted++;
+                totalTimeTaken += seconds;
+                demoModeUpdateRequired = false;
+                instructionText.AppendText(System.Environment.NewLine + "Done in " + seconds.ToString("F1") + " s (" + demosCompleted + " of 5).");
+            }
+        }
+        #endregion
+
+        #region Метод Form1_MouseDown
+        /// <summary>
+        /// Метод Form1_MouseDown.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.Windows.Forms.MouseEventArgs</param>
+        /// <returns>void</returns>
+        private unsafe void Form1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            leftMouse = e.Button == System.Windows.Forms.MouseButtons.Left;
+            rightMouse = e.Button == System.Windows.Forms.MouseButtons.Right;
+            if (keyHoldForMouse)
+            {
+                // Navigation: the view starts a rotation (left) or a translation (right).
+                NativeLayouts.aw button = new NativeLayouts.aw();
+                MarshalString(e.Button.ToString(), &button);
+                OpenGL.mouseDown(&button.value, e.X, e.Y);
+            }
+            else if (leftMouse)
+            {
+                // Simulate: the press picks the residue under the pointer, or nothing.
+                int picked;
+                atomHasBeenSelected = OpenGL.lookForSpaceFillTarget(e.X, e.Y, &picked);
+                if (atomHasBeenSelected)
+                {
+                    atomNumber = picked;
+                }
+            }
+        }
+        #endregion
+
+        #region Метод performSearch_Click
+        /// <summary>
+        /// Метод performSearch_Click.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.EventArgs</param>
+        /// <returns>void</returns>
+        private void performSearch_Click(object sender, System.EventArgs e)
+        {
+            // "5,7,9" is a list and "10-15" a range; anything else is one residue ID.
+            string s = resStringText.Text.Trim();
+            if (s.Contains(","))
+            {
+                multiResAddChain(s);
+            }
+            else if (s.Contains("-"))
+            {
+                multiResAddHypAndChain(s);
+            }
+            else
+            {
+                singleResidueSearchWithChain(s);
+            }
+        }
+        #endregion
+
+        #region Метод singleResidueSearchWithChain
+        /// <summary>
+        /// Метод singleResidueSearchWithChain.
+        /// </summary>
+        /// <param name="s">параметр типа System.String</param>
+        /// <returns>void</returns>
+        private void singleResidueSearchWithChain(string s)
+        {
+            // One letter in the chain box limits the search to that chain; its prompt or nothing
+            // searches every chain.
+            char chain = chainIDBox.Text.Length == 1 ? chainIDBox.Text[0] : '\0';
+            int residue;
+            string found = null;
+            if (int.TryParse(s.Trim(), out residue))
+            {
+                found = OpenGL.highlightResidue(residue, chain, new Vector3d(1.0, 1.0, 0.0));
+            }
+            if (found == null)
+            {
+                resultsString.Text = "Residue " + s + " not found";
+                return;
+            }
+            resultsString.Text = "Residue " + s + " found";
+            residueListBox.AppendText(found + System.Environment.NewLine);
+        }
+        #endregion
+
+        #region Метод generatePossibleModalList
+        /// <summary>
+        /// Метод generatePossibleModalList.
+        /// </summary>
+        /// <param>отсутствует</param>
+        /// <returns>void</returns>
+        private void generatePossibleModalList()
+        {
+            int[] modes = new int[modeArray.Length];
+            int count = 0;
+            for (int modal = 0; modal < modeArray.Length; modal++)
+            {
+                if (modeArray[modal].Checked)
+                {
+                    modes[count++] = modal + 1;
+                }
+            }
+            // With no box checked every mode is used again.
+            if (count == 0)
+            {
+                uncheckAllTheModes();
+                return;
+            }
+            useModes(modes, count, 0);
+        }
+        #endregion
+
+        #region Метод useModes
+        /// <summary>
+        /// Метод useModes.
+        /// </summary>
+        /// <param name="modes">параметр типа System.Int32[]</param>
+        /// <param name="count">параметр типа System.Int32</param>
+        /// <param name="state">параметр типа System.Int32</param>
+        /// <returns>void</returns>
+        private void useModes(int[] modes, int count, int state)
+        {
+            // The model uses exactly these 1-based modes, and the force scaler follows them.
+            OpenGL.copyModesToELN(modes, count);
+            OpenGL.setElasticNetworkModeState(state);
+            OpenGL.useAllModes(false);
+            OpenGL.calculateForceScaler();
+            calculatePercentageDeformation(count);
+        }
+        #endregion
+
+        #region Метод calculatePercentageDeformation
+        /// <summary>
+        /// Метод calculatePercentageDeformation.
+        /// </summary>
+        /// <param name="modes">параметр типа System.Int32</param>
+        /// <returns>void</returns>
+        private void calculatePercentageDeformation(int modes)
+        {
+            // The mobility sums over the modes in use, so this is the share the selection carries.
+            flucPerc = (100.0 * OpenGL.getRM(modes) / OpenGL.getRTotal()).ToString("F1");
+            currentModesSelectedLabel.Text = "Amount of Modes Selected:  " + modes;
+            flucPercLabel.Text = "Fluctation Percentage: " + flucPerc + "%";
+        }
+        #endregion
+
+        #region Метод modeSlider_Scroll
+        /// <summary>
+        /// Метод modeSlider_Scroll.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.EventArgs</param>
+        /// <returns>void</returns>
+        private void modeSlider_Scroll(object sender, System.EventArgs e)
+        {
+            // The slider uses the first k modes, at least one.
+            int k = System.Math.Max(modeSlider.Value, 1);
+            int[] modes = new int[k];
+            for (int modal = 0; modal < k; modal++)
+            {
+                modes[modal] = modal + 1;
+            }
+            useModes(modes, k, 1);
+        }
+        #endregion
+
+        #region Метод modeSlider_MouseDown
+        /// <summary>
+        /// Метод modeSlider_MouseDown.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.Windows.Forms.MouseEventArgs</param>
+        /// <returns>void</returns>
+        private void modeSlider_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            modeSlider_Enter(sender, e);
+        }
+        #endregion
+
+        #region Метод uncheckAllModes_Click
+        /// <summary>
+        /// Метод uncheckAllModes_Click.
+        /// </summary>
+        /// <param name="sender">параметр типа System.Object</param>
+        /// <param name="e">параметр типа System.EventArgs</param>
+        /// <returns>void</returns>
+        private void uncheckAllModes_Click(object sender, System.EventArgs e)
+        {
+            // Back from the slider to the check boxes, in the colours modeSlider_Enter greyed.
+            simMode = 0;
+            uncheckAllModes.BackColor = System.Drawing.Color.LightSlateGray;
+            uncheckAllModes.ResetForeColor();
+            modeSlider.ResetBackColor();
+            modeSlider.ResetForeColor();
+            modes1_10.ResetBackColor();
+            modes11_20.ResetBackColor();
+            for (int modal = 0; modal < modeArray.Length; modal++)
+            {
+                modeArray[modal].ResetBackColor();
+            }
+            uncheckAllTheModes();
         }
         #endregion
 
