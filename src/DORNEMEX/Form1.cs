@@ -3725,7 +3725,11 @@ namespace DORNEMEX
         /// <returns>void</returns>
         private void performDelete()
         {
-            // The simulation thread is stopped before the model it reads is freed.
+            // The tabs wait for the next structure, as at the start, and the simulation thread
+            // is stopped before the model it reads is freed.
+            viewingTab.Enabled = false;
+            elasticNetworkTab.Enabled = false;
+            ELN_InfoTab.Enabled = false;
             renderingELN = false;
             OpenGL.deleteElasticNetwork();
             requiresISAS_InitStep = false;
