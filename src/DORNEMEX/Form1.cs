@@ -3547,13 +3547,16 @@ namespace DORNEMEX
         /// </summary>
         /// <param>отсутствует</param>
         /// <returns>void</returns>
-        private void lex()
+        private unsafe void lex()
         {
-            // The designer's components, the frame timer among them, go with the form.
+            // The designer's components, the frame timer among them, go with the form, and so
+            // do the demo results in native memory.
             if (components != null)
             {
                 components.Dispose();
             }
+            Module1.delete(myResults);
+            myResults = null;
         }
         #endregion
 
