@@ -45,6 +45,28 @@ namespace DORNEMEX.Tests
         }
 
         [Fact]
+        public void SwappedEyesStaySwappedWhenTheSeparationSliderMoves()
+        {
+            using (TestWindow window = new TestWindow())
+            {
+                // File > Advanced Options hands the dialog the view and shows it modally; the
+                // posted call uses it and closes it.
+                AdvancedOptions options = window.Get<AdvancedOptions>("myAdvOptions");
+                window.Form.BeginInvoke((Action)(() =>
+                {
+                    Private.Get<CheckBox>(options, "swapEyesChecked").Checked = true;
+                    Private.Get<TrackBar>(options, "trackBar1").Value = 100;
+                    Private.Call(options, "trackBar1_Scroll", options, EventArgs.Empty);
+                    options.Close();
+                }));
+                Private.Call(window.Form, "advancedOptionsToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(-10.0f, Private.Get<float>(window.View, "eyeSeperation"));
+                Private.Get<CheckBox>(options, "swapEyesChecked").Checked = false;
+                Assert.Equal(10.0f, Private.Get<float>(window.View, "eyeSeperation"));
+            }
+        }
+
+        [Fact]
         public void TheWheelZoomGlidesToItsTarget()
         {
             using (TestWindow window = new TestWindow())

@@ -235,8 +235,8 @@ namespace DORNEMEX
 
         private void swapEyesChecked_CheckedChanged(object sender, System.EventArgs e)
         {
-            // Each change of the check box negates the current separation, so the box's checked
-            // state and the actual eye order can disagree once the slider has set a new value.
+            // Each change of the check box negates the current separation; the slider sends its
+            // value with the box's sign, so the eye order always follows the box.
             OpenGL.toggleEyeSeperation();
         }
 
@@ -247,7 +247,7 @@ namespace DORNEMEX
             double nVal = trackBar1.Value / 10.0;
             eyeSeperation = nVal;
             label2.Text = "Eye Seperation: " + nVal;
-            OpenGL.setEyeSeperation((float)eyeSeperation);
+            OpenGL.setEyeSeperation((float)(swapEyesChecked.Checked ? -eyeSeperation : eyeSeperation));
         }
 
         private void close_Click(object sender, System.EventArgs e)
