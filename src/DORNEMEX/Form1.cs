@@ -3200,16 +3200,17 @@ namespace DORNEMEX
             string[] vOutput = s.Split(new char[] { '-' });
             if (vOutput.Length >= 2)
             {
-                // If parsing fails, the bounds keep 0 or whatever was parsed before the failure.
-                // The loop then runs over that range, or not at all when the start is past the
-                // end.
+                // If either bound fails to parse, the range is reported as not found and nothing
+                // is searched.
                 int f = 0, t = 0;
+                bool parsed = false;
                 try
                 {
                     f = System.Convert.
                      ToInt32(vOutput[0]);
                     t = System.Convert.
                      ToInt32(vOutput[1]);
+                    parsed = true;
                     System.Console.WriteLine("The String* as a float is: " + f + " , " + t);
                 }
                 catch (System.OverflowException)
@@ -3223,6 +3224,11 @@ namespace DORNEMEX
                 catch (System.ArgumentNullException)
                 {
                     System.Console.WriteLine("The String* is 0.");
+                }
+                if (!parsed)
+                {
+                    resultsString.Text = "Residue " + s + " not found";
+                    return;
                 }
                 // The loop is inclusive at both ends. A start greater than the end gives no
                 // searches.
