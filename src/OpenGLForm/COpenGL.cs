@@ -486,7 +486,7 @@ namespace OpenGLForm
 
             // Zooming in is refused unless the camera stays more than 20.1 units out, which keeps
             // the camera from passing through or behind the look-at point near the origin.
-            if (nv - 20.1f > 0)
+            if (nv - amount - 20.1f > 0)
                 currentCamZ = nv - amount;
         }
 
