@@ -468,9 +468,10 @@ namespace DORNEMEX
                     m->positions[3 * i + c] = (float)(m->reference[3 * i + c] + d);
                     squared += d * d;
                 }
-                if (Math.Sqrt(squared) > largest)
+                double length = Math.Sqrt(squared);
+                if (length > largest)
                 {
-                    largest = (float)Math.Sqrt(squared);
+                    largest = (float)length;
                     largestAtom = i;
                 }
             }
