@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 using DORNEMEX;
 
 namespace OpenGLForm
@@ -1395,7 +1394,7 @@ namespace OpenGLForm
         #endregion
         
         // IDispose
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             // Each release sits in a finally block, so a throw from one disposal still lets the
             // rest run. The shaders are released before the error forms.
