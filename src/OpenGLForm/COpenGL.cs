@@ -533,7 +533,7 @@ namespace OpenGLForm
             // The far plane keeps a fixed 18000 unit depth range beyond the near plane, whatever
             // the slab offset is.
             double far = near + 18000.0;
-            double aspect = (double)Module1.ScreenWidth / (double)Module1.ScreenHeight;
+            double aspect = (double)Module1.ScreenWidth / Module1.ScreenHeight;
 
             Module1.glMatrixMode(GL_PROJECTION);
             Module1.glLoadIdentity();
@@ -551,7 +551,7 @@ namespace OpenGLForm
         {
             double near = (1.0 / Math.Tan((45.0f / 2.0f) * (Math.PI / 180)));
             double far = near + 18000.0;
-            double aspect = (double)Module1.ScreenWidth / (double)Module1.ScreenHeight;
+            double aspect = (double)Module1.ScreenWidth / Module1.ScreenHeight;
 
             Module1.glMatrixMode(GL_PROJECTION);
             Module1.glLoadIdentity();
@@ -746,7 +746,7 @@ namespace OpenGLForm
             float eyeZ = (haptics != null && usingHaptics) ? currentCamZ : currentCamZ + 40.0f;
             double depth = eyeZ - v[2];
             double focal = 1.0 / Math.Tan((45.0f / 2.0f) * (Math.PI / 180));
-            double aspect = (double)Module1.ScreenWidth / (double)Module1.ScreenHeight;
+            double aspect = (double)Module1.ScreenWidth / Module1.ScreenHeight;
             x = (float)((1.0 + focal / aspect * (v[0] + molXtrans) / depth) * Module1.ScreenWidth / 2.0);
             y = (float)((1.0 - focal * (v[1] + molYtrans) / depth) * Module1.ScreenHeight / 2.0);
             pixelsPerUnit = (float)(focal / depth * Module1.ScreenHeight / 2.0);
@@ -1040,8 +1040,8 @@ namespace OpenGLForm
                     // Linear interpolation from the current camera Z toward the target. Because
                     // initialV is re-read each call, every step closes a fraction of the remaining
                     // gap rather than of the original gap, so the motion eases out.
-                    currentCamZ = ((float)(((finalV - initialV) * t) + initialV));
-                    zoomT = (float)(zoomT_INC + t);
+                    currentCamZ = (finalV - initialV) * t + initialV;
+                    zoomT = zoomT_INC + t;
                 }
                 else
                 {
