@@ -244,9 +244,8 @@ namespace DORNEMEX
         {
             // The slider's 0 to 200 range maps to a separation of 0.0 to 20.0 in steps of 0.1. The
             // default value of 50 therefore gives 5, which matches the label's initial text.
-            double nVal = trackBar1.Value / 10.0;
-            eyeSeperation = nVal;
-            label2.Text = "Eye Seperation: " + nVal;
+            eyeSeperation = trackBar1.Value / 10.0;
+            label2.Text = "Eye Seperation: " + eyeSeperation;
             OpenGL.setEyeSeperation((float)(swapEyesChecked.Checked ? -eyeSeperation : eyeSeperation));
         }
 

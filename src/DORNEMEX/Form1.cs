@@ -2239,10 +2239,9 @@ namespace DORNEMEX
             // events before the renderer exists.
             if (OpenGLLoad)
             {
-                System.Drawing.Size formSize = Size;
                 // The GL viewport is the outer window size less 20 in width and 220 in height. For
                 // example, a 1600x900 window gives a 1580x680 scene.
-                OpenGL.ReSizeGLScene(Size.Width - 20, formSize.Height - 220);
+                OpenGL.ReSizeGLScene(Size.Width - 20, Size.Height - 220);
             }
 
 
@@ -2764,8 +2763,7 @@ namespace DORNEMEX
             }
             // A null list with a count of 0 hands the renderer an empty mode selection. It is then
             // told to use all modes.
-            int[] bad = null;
-            OpenGL.copyModesToELN(bad, 0);
+            OpenGL.copyModesToELN(null, 0);
             OpenGL.setElasticNetworkModeState(2);
             OpenGL.useAllModes(true);
             OpenGL.calculateForceScaler();

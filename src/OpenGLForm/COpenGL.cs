@@ -481,41 +481,33 @@ namespace OpenGLForm
 
         public void scrollUpView(float amount)
         {
-            float nv = currentCamZ;
-
             // Zooming in is refused unless the camera stays more than 20.1 units out, which keeps
             // the camera from passing through or behind the look-at point near the origin.
-            if (nv - amount - 20.1f > 0)
-                currentCamZ = nv - amount;
+            if (currentCamZ - amount - 20.1f > 0)
+                currentCamZ -= amount;
         }
 
         public void scrollUpView()
         {
-            float nv = newCamZ;
-
             // This moves only the target distance; updateZoom glides currentCamZ toward it on
             // later Idle calls. Resetting zoomT restarts the interpolation from the camera's
             // present position.
-            if (nv - 20.1f > 0)
-                newCamZ = nv - 20.1f;
+            if (newCamZ - 20.1f > 0)
+                newCamZ -= 20.1f;
             zoomT = 0.0f;
         }
 
         public void scrollDownView(float amount)
         {
-            float nv = currentCamZ;
-
-            if (nv > 0)
-                currentCamZ = nv + amount;
+            if (currentCamZ > 0)
+                currentCamZ += amount;
         }
 
         public void scrollDownView()
         {
-            float nv = newCamZ;
-
             // The guard only requires a positive target, so zooming out has no upper limit.
-            if (nv > 0)
-                newCamZ = nv + 20.1f;
+            if (newCamZ > 0)
+                newCamZ += 20.1f;
             zoomT = 0.0f;
         }
 
