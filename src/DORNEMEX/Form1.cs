@@ -1676,9 +1676,8 @@ namespace DORNEMEX
 
             }
 
-            // Key value 17 is the Control key. The flag stays set until the matching KeyUp clears
-            // it.
-            if (e.KeyValue == 17) { controlPressed = true; }
+            // The Control flag stays set until the matching KeyUp clears it.
+            if (e.KeyCode == System.Windows.Forms.Keys.ControlKey) { controlPressed = true; }
 
             // F6 and F7 switch between navigation and simulation by setting both buttons, so
             // exactly one of them ends up checked.
@@ -1730,15 +1729,15 @@ namespace DORNEMEX
         /// <returns>void</returns>
         private void Form1_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Key value 81 is Q. Releasing it turns the mouse back from moving the view to
-            // applying forces, until navigation mode sets the flag again.
-            if (e.KeyValue == 81)
+            // Releasing Q turns the mouse back from moving the view to applying forces, until
+            // navigation mode sets the flag again.
+            if (e.KeyCode == System.Windows.Forms.Keys.Q)
             {
                 keyHoldForMouse = false;
             }
 
             // This clears the Control flag set in Form1_KeyDown.
-            if (e.KeyValue == 17){controlPressed = false;}
+            if (e.KeyCode == System.Windows.Forms.Keys.ControlKey){controlPressed = false;}
         }
         #endregion
 
