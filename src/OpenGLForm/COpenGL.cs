@@ -595,7 +595,7 @@ namespace OpenGLForm
             multiview = !multiview;
         }
 
-        public void setHatpicState(bool newState)
+        public void setHapticState(bool newState)
         {
         }
 
