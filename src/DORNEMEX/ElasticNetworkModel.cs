@@ -74,7 +74,7 @@ namespace DORNEMEX
     public static unsafe partial class Module1
     {
         // The mode slider's maximum: no more modes are kept than it can select.
-        const int maximumELNModes = 200;
+        public const int maximumELNModes = 200;
         const int rigidBodyModes = 6;
 
         static readonly float[] chainPalette =

@@ -3683,8 +3683,8 @@ namespace DORNEMEX
             ELNcalcProgBar.Visible = true;
             OpenGL.setupElasticNetwork(ELNcalcProgBar);
             loadedELNEMO = OpenGL.getModesRead();
-            // No more modes are kept than the mode slider's designed maximum of 200.
-            OpenGL.finalizeEigenValues(200);
+            // No more modes are kept than the mode slider's designed maximum.
+            OpenGL.finalizeEigenValues(Module1.maximumELNModes);
             if (loadedELNEMO)
             {
                 OpenGL.setupSelectedELNemoModes();
